@@ -538,6 +538,26 @@ public class Moves : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Selects item slot n (1 to 10) when it holds an item: flags[n] set when it was taken and
+    /// flags[20 + n] not set by a use. Only one slot is selected at a time, shown by its Waku
+    /// frame. A slot that holds nothing is left as it is.
+    /// </summary>
+    public void ItemSelectno58(int n)
+    {
+        if (SingletonMonoBehaviour<FlagManager>.Instance.flags[n] == true && SingletonMonoBehaviour<FlagManager>.Instance.flags[20 + n] == false)
+        {
+            GameObject[] waku = { Waku1, Waku2, Waku3, Waku4, Waku5, Waku6, Waku7, Waku8, Waku9, Waku10 };
+            for (int i = 1; i <= 10; i++)
+            {
+                SingletonMonoBehaviour<FlagManager>.Instance.flags[10 + i] = false;
+                waku[i - 1].SetActive(false);
+            }
+            SingletonMonoBehaviour<FlagManager>.Instance.flags[10 + n] = true;
+            waku[n - 1].SetActive(true);
+        }
+    }
+
     //マット上でアイテム使用
     public void Item1use1no58()
     {

@@ -1,0 +1,17 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+/// <summary>
+/// Shows the ad banner at the bottom of the screen when its scene starts. Moves and MoveEnd hide it
+/// through bannerView before they change scene.
+/// </summary>
+public class AdmobFooter : MonoBehaviour {
+
+	public static BannerView bannerView;
+
+	void Start () {
+		bannerView = new BannerView (AdPosition.Bottom);
+		bannerView.Show ();
+	}
+
+}

@@ -103,16 +103,26 @@ public static class Scenes
         Engine.Frame();
     }
 
+    // The room view shown: STAGE001 at x 0, one view every 2500 to the left.
+    public static int Stage() => (int)(1 - Field<GameObject>("Moves", "PanelRooms").transform.localPosition.x / 2500);
+
+    // The sound effect numbers played since the last call.
+    public static int[] Sounds()
+    {
+        AudioManager audio = (AudioManager)components["AudioManager"];
+        int[] played = audio.SESource.playedOneShots.Select(clip => Array.IndexOf(audio.SE, clip)).ToArray();
+        audio.SESource.playedOneShots.Clear();
+        return played;
+    }
+
     public static void Report()
     {
         var line = new List<string> { "[" + Engine.scene + "]" };
         if (components.ContainsKey("Moves"))
         {
-            line.Add("view STAGE" + (1 - Field<GameObject>("Moves", "PanelRooms").transform.localPosition.x / 2500).ToString("000"));
+            line.Add("view STAGE" + Stage().ToString("000"));
             line.Add("items x " + Field<GameObject>("Moves", "PanelItems").transform.localPosition.x + " / " + Field<GameObject>("MoveAboutItems", "PanelItems").transform.localPosition.x);
-            AudioManager audio = (AudioManager)components["AudioManager"];
-            line.Add("se " + string.Join(",", audio.SESource.playedOneShots.Select(clip => Array.IndexOf(audio.SE, clip))));
-            audio.SESource.playedOneShots.Clear();
+            line.Add("se " + string.Join(",", Sounds()));
             line.Add("End1 x " + Field<RectTransform>("Daiarogu", "End1").localPosition.x);
         }
         foreach (var (type, field) in new[] { ("Moves", "Taki_BGM"), ("MoveEnd", "EndBGM") }.Where(s => components.ContainsKey(s.Item1)))
@@ -126,7 +136,7 @@ public static class Scenes
         {
             foreach (FieldInfo field in components[type].GetType().GetFields().Where(f => f.FieldType == typeof(GameObject) && !f.Name.StartsWith("Panel")))
             {
-                GameObject shown = Field<GameObject>(type, field.Name);
+                GameObject shown = (GameObject)field.GetValue(components[type]);
                 if (shown != null && shown.activeSelf) active.Add(field.Name);
             }
         }

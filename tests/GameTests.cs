@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -23,17 +22,7 @@ public class GameTests : IDisposable
     static T Get<T>() where T : MonoBehaviour => (T)Scenes.components[typeof(T).Name];
     static Moves moves => Get<Moves>();
     static bool[] flags => FlagManager.Instance.flags;
-    static int Stage => (int)(1 - moves.PanelRooms.transform.localPosition.x / 2500);
     static bool BannersShown => AdmobHeader.bannerView.shown || AdmobFooter.bannerView.shown;
-
-    // The sound effect numbers played since the last call.
-    static int[] Sounds()
-    {
-        AudioManager audio = Get<AudioManager>();
-        int[] played = audio.SESource.playedOneShots.Select(clip => Array.IndexOf(audio.SE, clip)).ToArray();
-        audio.SESource.playedOneShots.Clear();
-        return played;
-    }
 
     void StartSaved(string prefs)
     {
@@ -78,11 +67,11 @@ public class GameTests : IDisposable
     public void LookingAroundPicksTheViewFromTheFlags()
     {
         moves.Idou02no58();
-        Assert.Equal(5, Stage);
+        Assert.Equal(5, Scenes.Stage());
         moves.Item2get1no58();
         moves.Idou02no58();
-        Assert.Equal(6, Stage);
-        Assert.Equal(new[] { 11, 1, 11 }, Sounds());
+        Assert.Equal(6, Scenes.Stage());
+        Assert.Equal(new[] { 11, 1, 11 }, Scenes.Sounds());
     }
 
     [Fact]
@@ -90,7 +79,7 @@ public class GameTests : IDisposable
     {
         moves.Item10get2no58();
         moves.Idou07no58();
-        Assert.Equal(31, Stage);
+        Assert.Equal(31, Scenes.Stage());
     }
 
     [Fact]
@@ -99,7 +88,7 @@ public class GameTests : IDisposable
         moves.Idou23no58();
         moves.Idou23no58();
         Assert.True(flags[123]);
-        Assert.Equal(new[] { 28, 5 }, Sounds());
+        Assert.Equal(new[] { 28, 5 }, Scenes.Sounds());
     }
 
     [Fact]
@@ -109,16 +98,16 @@ public class GameTests : IDisposable
         moves.ItemSelectno58(6);
         moves.Item6use2no58();
         moves.LRbox1no58();
-        Assert.Equal(26, Stage);
+        Assert.Equal(26, Scenes.Stage());
         moves.Item6get2no58();
-        Assert.Equal(16, Stage);
+        Assert.Equal(16, Scenes.Stage());
         Assert.True(flags[111]);
 
         moves.Item8get1no58();
         moves.Item6get2no58();
         moves.LRbox1no58();
-        Assert.Equal(20, Stage);
-        Assert.Equal(new[] { 1, 14, 7, 4, 1, 1, 7 }, Sounds());
+        Assert.Equal(20, Scenes.Stage());
+        Assert.Equal(new[] { 1, 14, 7, 4, 1, 1, 7 }, Scenes.Sounds());
     }
 
     [Fact]
@@ -157,8 +146,8 @@ public class GameTests : IDisposable
         moves.Item3get2no58();
         Assert.True(flags[3] && flags[82]);
         Assert.Equal(15000, moves.PanelItems.transform.localPosition.x);
-        Assert.Equal(72, Stage);
-        Assert.Equal(new[] { 1 }, Sounds());
+        Assert.Equal(72, Scenes.Stage());
+        Assert.Equal(new[] { 1 }, Scenes.Sounds());
     }
 
     // Takes and uses the items that Item9use1no58 needs, then selects slot 9.
@@ -172,7 +161,7 @@ public class GameTests : IDisposable
         moves.Item7use2no58();
         moves.Item9get1no58();
         moves.ItemSelectno58(9);
-        Sounds();
+        Scenes.Sounds();
     }
 
     [Fact]
@@ -180,14 +169,14 @@ public class GameTests : IDisposable
     {
         ReadyThePedal();
         moves.Item9use1no58();
-        Assert.Equal(29, Stage);
+        Assert.Equal(29, Scenes.Stage());
         Assert.True(flags[112] && flags[29]);
         Assert.False(flags[19] || moves.Waku9.activeSelf);
         Engine.Run(1.9f);
-        Assert.Equal(29, Stage);
+        Assert.Equal(29, Scenes.Stage());
         Engine.Run(0.1f);
-        Assert.Equal(30, Stage);
-        Assert.Equal(new[] { 15 }, Sounds());
+        Assert.Equal(30, Scenes.Stage());
+        Assert.Equal(new[] { 15 }, Scenes.Sounds());
     }
 
     [Fact]
@@ -209,7 +198,7 @@ public class GameTests : IDisposable
         moves.Item1use1no58();
         moves.Item9use2no58();
         moves.Item1use3no58();
-        Assert.Equal(new[] { 16, 25 }, Sounds());
+        Assert.Equal(new[] { 16, 25 }, Scenes.Sounds());
     }
 
     [Theory]
@@ -219,7 +208,7 @@ public class GameTests : IDisposable
     {
         typeof(Moves).GetMethod(handler).Invoke(moves, null);
         Assert.False(BannersShown);
-        Assert.Equal(new[] { 17 }, Sounds());
+        Assert.Equal(new[] { 17 }, Scenes.Sounds());
         Engine.Run(1.9f);
         Assert.Equal("puzzle", Engine.scene);
         Engine.Run(0.1f);
@@ -240,10 +229,10 @@ public class GameTests : IDisposable
         Assert.True(BannersShown);
 
         moves.Idou23no58();
-        Sounds();
+        Scenes.Sounds();
         moves.GameEnding3();
         Assert.False(BannersShown);
-        Assert.Equal(new[] { 27 }, Sounds());
+        Assert.Equal(new[] { 27 }, Scenes.Sounds());
         Engine.Run(3.9f);
         Assert.Equal("puzzle", Engine.scene);
         Engine.Run(0.1f);

@@ -709,9 +709,9 @@ public class Moves : MonoBehaviour
             if (SingletonMonoBehaviour<FlagManager>.Instance.flags[13] == true && SingletonMonoBehaviour<FlagManager>.Instance.flags[82] == true && SingletonMonoBehaviour<FlagManager>.Instance.flags[104] == false)
             {
                 SingletonMonoBehaviour<FlagManager>.Instance.flags[104] = true;
-                SingletonMonoBehaviour<FlagManager>.Instance.flags[22] = true;
-                SingletonMonoBehaviour<FlagManager>.Instance.flags[12] = false;
-                Waku2.SetActive(false);
+                SingletonMonoBehaviour<FlagManager>.Instance.flags[23] = true;
+                SingletonMonoBehaviour<FlagManager>.Instance.flags[13] = false;
+                Waku3.SetActive(false);
                 ITEM3_2();
                 SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(1);
             }

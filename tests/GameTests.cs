@@ -150,6 +150,19 @@ public class GameTests : IDisposable
         Assert.Equal(new[] { 1 }, Scenes.Sounds());
     }
 
+    [Fact]
+    public void UsingTheThirdItemOnTheMemoUsesUpSlot3AndLeavesSlot2()
+    {
+        moves.Item3get2no58();
+        moves.Item2get1no58();
+        moves.ItemSelectno58(3);
+        moves.Item3use1no58();
+        Assert.True(flags[104] && flags[23]);
+        Assert.False(flags[13] || moves.Waku3.activeSelf || flags[22]);
+        moves.ItemSelectno58(2);
+        Assert.True(flags[12] && moves.Waku2.activeSelf);
+    }
+
     // Takes and uses the items that Item9use1no58 needs, then selects slot 9.
     static void ReadyThePedal()
     {

@@ -6,12 +6,10 @@ namespace GoogleMobileAds.Api
 
     public class BannerView
     {
-        public readonly AdPosition position;
         public bool shown { get; private set; }
 
         public BannerView(AdPosition position)
         {
-            this.position = position;
         }
 
         public void Show() => shown = true;

@@ -104,8 +104,8 @@ public class Moves : MonoBehaviour
     {        
             for (int i = 0; i < SingletonMonoBehaviour<FlagManager>.Instance.flags.Length; i++)
             {
-                string name = string.Format("flag{0:D3}", i);
-                PlayerPrefs.SetInt(name, SingletonMonoBehaviour<FlagManager>.Instance.flags[i] ? 1 : 0);
+                string key = string.Format("flag{0:D3}", i);
+                PlayerPrefs.SetInt(key, SingletonMonoBehaviour<FlagManager>.Instance.flags[i] ? 1 : 0);
             }
     }
 
